@@ -22,8 +22,8 @@ namespace Reitaisai5Map
         /// 49 wall units plus 18 islands of 28 gives 553 units, each with an a and b half.
         /// </summary>
         private const int CIRCLE_MAX = NUM_CIRCLE_AT_WALL + NUM_CIRCLE_AT_SHIMA * NUM_SHIMA;
-        private const int MAP_WIDTH = 1240;
-        private const int MAP_HEIGHT = 1754;
+        public const int MAP_WIDTH = 1240;
+        public const int MAP_HEIGHT = 1754;
         private static Pen pen_outline_circleunit = Pens.Gray;
 
 
