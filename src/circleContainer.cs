@@ -246,7 +246,7 @@ namespace Reitaisai5Map
         {
             int boundx = pos2index.GetUpperBound(0);
             int boundy = pos2index.GetUpperBound(1);
-            if (x >= boundx || y >= boundy) return circle.NULLCircle;
+            if (x < 0 || y < 0 || x > boundx || y > boundy) return circle.NULLCircle;
             double index = pos2index[x, y];
             if (index == -1) return circle.NULLCircle;
             // The fractional part picks the half: zero means a, .5 means b; halves are exact in
