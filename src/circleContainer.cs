@@ -216,9 +216,9 @@ namespace Reitaisai5Map
             if (space == null) throw new ArgumentNullException("space", "配置番号がNULL参照です");
             // Needs at least four characters: three for the space, then the half letter passed to
             // circleUnit.getInfo.
-            string codeic_space = space.Substring(0, 3);
+            string unit_space = space.Substring(0, 3);
             string a_or_b = space.Substring(3, 1);
-            return this.getInfo(codeic_space).getInfo(a_or_b);
+            return this.getInfo(unit_space).getInfo(a_or_b);
         }
 
         /// <summary>
