@@ -81,7 +81,6 @@ namespace Reitaisai5Map
                 char[] splitchar = { '\t' };
                 string idxstr;
                 Rectangle rect;
-                double dIdx;
                 Rectangle rectb;
                 // Line i of the file becomes unit i, so lines must follow LinearIdxToString's
                 // order; more than CIRCLE_MAX lines overflow circle_list.
@@ -100,17 +99,15 @@ namespace Reitaisai5Map
                     // Only the first NUM_CIRCLE_AT_WALL units are wall booths.
                     circle_list[i] = new circleUnit(i, idxstr, fields, (i < NUM_CIRCLE_AT_WALL));
                     rect = circle_list[i].getInfo("a").Rect;
-                    dIdx = i;
                     // Both rects must lie inside MAP_WIDTH x MAP_HEIGHT or the fill throws; where
                     // rects overlap, the later write wins, so b overrides a.
                     for (int y = rect.Top; y < rect.Bottom; y++)
                         for (int x = rect.Left; x < rect.Right; x++)
-                            pos2index[x, y] = dIdx;
+                            pos2index[x, y] = i;
                     rectb = circle_list[i].getInfo("b").Rect;
-                    dIdx = i + 0.5;
                     for (int y = rectb.Top; y < rectb.Bottom; y++)
                         for (int x = rectb.Left; x < rectb.Right; x++)
-                            pos2index[x, y] = dIdx;
+                            pos2index[x, y] = i + 0.5;
 
                 }
             }
@@ -298,19 +295,14 @@ namespace Reitaisai5Map
         public circle[] searchCircle(string query)
         {
             List<circle> results = new List<circle>();
-            circle tmp;
             circle c = null;
             foreach (var unit in circle_list)
             {
-                tmp = null;
-                c = null;
-                tmp = unit[true];
                 // Results keep layout order, a before b within a unit; an empty query returns
                 // every half.
-                c = tmp.searchStr(query);
+                c = unit[true].searchStr(query);
                 if (c != null) results.Add(c);
-                tmp = unit[false];
-                c = tmp.searchStr(query);
+                c = unit[false].searchStr(query);
                 if (c != null) results.Add(c);
             }
             return results.ToArray();
