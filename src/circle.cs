@@ -106,11 +106,9 @@ namespace Reitaisai5Map
         {
             get
             {
-                int w = _rect.Width;
-                int h = _rect.Height;
                 Point p = _rect.Location;
                 // Integer division rounds down: a 7x5 rect at (10,20) gives (13,22).
-                p.Offset(w / 2, h / 2);
+                p.Offset(_rect.Width / 2, _rect.Height / 2);
                 return p;
             }
         }
